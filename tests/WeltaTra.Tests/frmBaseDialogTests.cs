@@ -9,23 +9,24 @@ namespace WeltaTra.Tests
     public class frmBaseDialogTests
     {
         /// <summary>
-        /// Shows a dialog modally, clicks the named button once it is shown and returns the result.
+        /// Shows a dialog modally, clicks the named button once it is shown and returns the dialog.
         /// </summary>
-        private static DialogResult ClickButton(string isButton, out frmBaseDialog ouDialog)
+        private static frmBaseDialog ClickButton(string isButton)
         {
             frmBaseDialog luDialog = new frmBaseDialog();
             luDialog.Shown += (loSender, loArgs) => ((Button)luDialog.Controls[isButton]).PerformClick();
-            ouDialog = luDialog;
-            return luDialog.ShowDialog();
+            luDialog.ShowDialog();
+            return luDialog;
         }
 
         [Fact]
         public void Buttons_CloseTheDialogWithTheirResult()
         {
-            frmBaseDialog luDialog;
-            Assert.Equal(DialogResult.OK, ClickButton("fvButtonOK", out luDialog));
+            frmBaseDialog luDialog = ClickButton("fvButtonOK");
+            Assert.Equal(DialogResult.OK, luDialog.DialogResult);
             Assert.False(luDialog.Visible);
-            Assert.Equal(DialogResult.Cancel, ClickButton("mvButtonCancel", out luDialog));
+            luDialog = ClickButton("mvButtonCancel");
+            Assert.Equal(DialogResult.Cancel, luDialog.DialogResult);
             Assert.False(luDialog.Visible);
         }
     }
