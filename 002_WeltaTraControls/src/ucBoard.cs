@@ -24,7 +24,10 @@ namespace WeltaTra.Controls
       var mvClsObjectBoard = clsObjectBoard.GetInstance();
       // 642 = 80 columns * 8 px plus the 2 px offset of the fills; 384 = 24 rows * 16 px.
       var laBitmap = new Bitmap(642, 384, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-      var lvImage = Image.FromHbitmap(laBitmap.GetHbitmap());
+      var lvHbitmap = laBitmap.GetHbitmap();
+      var lvImage = Image.FromHbitmap(lvHbitmap);
+      DeleteObject(lvHbitmap);
+      laBitmap.Dispose();
       var lvGraphics = Graphics.FromImage(lvImage);
       var lvFont = new Font("宋体", 12);
       var lvFontSingle = new Font("宋体", 11);
@@ -69,12 +72,30 @@ namespace WeltaTra.Controls
             case enmStyleChar.eiCancel:
               break;
           }
+          lvBrush.Dispose();
+          lvBrushFont.Dispose();
         } // for。
       } // for。
+      lvGraphics.Dispose();
+      lvFont.Dispose();
+      lvFontSingle.Dispose();
       // The whole image is rebuilt on each call, so grid changes show only after ShowBoard runs
       // again.
+      var lvImageOld = this.mvPictureBox.Image;
       this.mvPictureBox.Image = lvImage;
+      if (lvImageOld != null)
+      {
+        lvImageOld.Dispose();
+      } // if。
     }
+
+    /// <summary>
+    /// 释放 GetHbitmap 给出的 GDI 位图。
+    /// </summary>
+    /// <param name="ivObject"></param>
+    /// <returns>bool</returns>
+    [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+    private static extern bool DeleteObject(System.IntPtr ivObject);
 
     /// <summary>
     /// 获取颜色。

@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -113,6 +115,26 @@ namespace WeltaTra.Tests
             Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), lcImage.GetPixel(8 + 5, 2 * 16 + 8).ToArgb());
             Assert.Equal(Color.FromArgb(0, 0, 128).ToArgb(), lcImage.GetPixel(2 * 8 + 2 + 12, 2 * 16 + 8).ToArgb());
             Assert.Equal(Color.Black.ToArgb(), lcImage.GetPixel(8 + 5, 16 + 8).ToArgb());
+
+            // Each call frees the bitmaps it made (about 1 MB each), so 50 more leave the memory as
+            // it was.
+            long liMemory = MemoryAfterCollect();
+            for (int liCall = 0; liCall < 50; liCall++)
+            {
+                loControl.ShowBoard();
+            }
+            Assert.InRange(MemoryAfterCollect() - liMemory, long.MinValue, 25L * 1024 * 1024);
+        }
+
+        /// <summary>
+        /// The process's private memory once the finalizers of what is no longer used have run.
+        /// </summary>
+        private static long MemoryAfterCollect()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+            return Process.GetCurrentProcess().PrivateMemorySize64;
         }
     }
 }
