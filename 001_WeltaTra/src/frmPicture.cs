@@ -32,20 +32,25 @@ namespace WeltaTra
             string lcPath = "";
             if (GetPathImage(this.msUrlBig, ref lcPath))
             {
+                Image lcImageOld = this.mvPictureBox.Image;
                 this.mvPictureBox.Image = Image.FromFile(lcPath);
+                if (lcImageOld != null)
+                {
+                    lcImageOld.Dispose();
+                }
                 // A 200x150 picture gives a 233x203 window.
                 this.Width = this.mvPictureBox.Width + 16 + 17;
                 this.Height = this.mvPictureBox.Height + 36 + 17;
                 Rectangle lcRectangle = Screen.GetWorkingArea(this);
                 // The window is clipped to the working area; the form's AutoScroll lets the
                 // clipped part be scrolled.
-                if (this.Width + this.Left > lcRectangle.Width)
+                if (this.Width + this.Left > lcRectangle.Right)
                 {
-                    this.Width = lcRectangle.Width - this.Left;
+                    this.Width = lcRectangle.Right - this.Left;
                 }
-                if (this.Height + this.Top > lcRectangle.Height)
+                if (this.Height + this.Top > lcRectangle.Bottom)
                 {
-                    this.Height = lcRectangle.Height - this.Top;
+                    this.Height = lcRectangle.Bottom - this.Top;
                 }
             }
         }
@@ -79,7 +84,12 @@ namespace WeltaTra
             string lcPath = "";
             if (GetPathImage(isUrlSmall, ref lcPath))
             {
+                Image lcImageOld = this.mvPictureBox.Image;
                 this.mvPictureBox.Image = Image.FromFile(lcPath);
+                if (lcImageOld != null)
+                {
+                    lcImageOld.Dispose();
+                }
                 this.Width = this.mvPictureBox.Width + 16 + 17;
                 this.Height = this.mvPictureBox.Height + 36 + 17;
                 // Position is set before GetWorkingArea so the screen is chosen from the new
@@ -87,13 +97,13 @@ namespace WeltaTra
                 this.Left = iiLeft;
                 this.Top = iiTop;
                 Rectangle lcRectangle = Screen.GetWorkingArea(this);
-                if (this.Width + this.Left > lcRectangle.Width)
+                if (this.Width + this.Left > lcRectangle.Right)
                 {
-                    this.Width = lcRectangle.Width - this.Left;
+                    this.Width = lcRectangle.Right - this.Left;
                 }
-                if (this.Height + this.Top > lcRectangle.Height)
+                if (this.Height + this.Top > lcRectangle.Bottom)
                 {
-                    this.Height = lcRectangle.Height - this.Top;
+                    this.Height = lcRectangle.Bottom - this.Top;
                 }
                 this.Visible = true;
             }
@@ -144,8 +154,10 @@ namespace WeltaTra
                     string lsPathBak = this.GetPath(luGUIDBak);
                     try
                     {
-                        WebClient loWebClient = new WebClient();
-                        loWebClient.DownloadFile(isUrl, lsPathBak);
+                        using (WebClient loWebClient = new WebClient())
+                        {
+                            loWebClient.DownloadFile(isUrl, lsPathBak);
+                        }
                         osPath = lsPathBak;
                         blFlag = true;
                     }
@@ -170,8 +182,10 @@ namespace WeltaTra
                 string lsPathBak = this.GetPath(luGUIDBak);
                 try
                 {
-                    WebClient loWebClient = new WebClient();
-                    loWebClient.DownloadFile(isUrl, lsPathBak);
+                    using (WebClient loWebClient = new WebClient())
+                    {
+                        loWebClient.DownloadFile(isUrl, lsPathBak);
+                    }
                     osPath = lsPathBak;
                     blFlag = true;
                 }

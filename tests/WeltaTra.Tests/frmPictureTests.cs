@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace WeltaTra.Tests
@@ -68,6 +70,19 @@ namespace WeltaTra.Tests
 
             loPicture.ShowPicture(lsUrl + ".gone", lsUrl, 10, 20);
             Assert.False(loPicture.Visible);
+
+            // The test command's working area starts 100 px right of and below the screen's corner:
+            // the window, small picture and big, is cut at the area's right and bottom edges.
+            Rectangle lcArea = Screen.GetWorkingArea(loPicture);
+            Assert.Equal(new Point(100, 100), lcArea.Location);
+            string lsUrlBig = new Uri(WritePicture(300, 250)).AbsoluteUri;
+            loPicture.ShowPicture(lsUrl, lsUrlBig, lcArea.Right - 150, lcArea.Bottom - 100);
+            Assert.Equal(new Size(150, 100), loPicture.Size);
+            PictureBox lcPictureBox = (PictureBox)loPicture.Controls[0];
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(lcPictureBox, new object[] { EventArgs.Empty });
+            Assert.Equal(300, lcPictureBox.Image.Width);
+            Assert.Equal(new Size(150, 100), loPicture.Size);
 
             loPicture.ShowPicture(lsUrl, lsUrl, 10, 20);
             loPicture.Close();
