@@ -21,13 +21,13 @@ namespace WeltaTra.Controls
     /// </summary>
     public void ShowBoard()
     {
-      var mvClsObjectBoard = clsObjectBoard.GetInstance();
+      var lvObjectBoard = clsObjectBoard.GetInstance();
       // 642 = 80 columns * 8 px plus the 2 px offset of the fills; 384 = 24 rows * 16 px.
-      var laBitmap = new Bitmap(642, 384, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-      var lvHbitmap = laBitmap.GetHbitmap();
+      var lvBitmap = new Bitmap(642, 384, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+      var lvHbitmap = lvBitmap.GetHbitmap();
       var lvImage = Image.FromHbitmap(lvHbitmap);
       DeleteObject(lvHbitmap);
-      laBitmap.Dispose();
+      lvBitmap.Dispose();
       var lvGraphics = Graphics.FromImage(lvImage);
       var lvFont = new Font("宋体", 12);
       var lvFontSingle = new Font("宋体", 11);
@@ -39,21 +39,21 @@ namespace WeltaTra.Controls
         for (var liRow = 0; liRow < 24; liRow++)
         {
           var liIndex = liColumn + liRow * 80;
-          var lvBrush = new SolidBrush(this.GetColor(mvClsObjectBoard.geaStyleColorBack[liIndex]));
-          var lvBrushFont = new SolidBrush(this.GetColor(mvClsObjectBoard.geaStyleColorFore[liIndex]));
+          var lvBrush = new SolidBrush(this.GetColor(lvObjectBoard.geaStyleColorBack[liIndex]));
+          var lvBrushFont = new SolidBrush(this.GetColor(lvObjectBoard.geaStyleColorFore[liIndex]));
 
-          switch (mvClsObjectBoard.geaStyleChar[liIndex])
+          switch (lvObjectBoard.geaStyleChar[liIndex])
           {
             case enmStyleChar.eiDouble:
               // The fill is LABELHEIGHT wide, 16 px = two 8 px columns, so it also covers the
               // eiCancel cell that follows.
               lvGraphics.FillRectangle(lvBrush, liColumn * LABELWIDTH + 2, liRow * LABELHEIGHT, LABELHEIGHT, LABELHEIGHT);
-              lvGraphics.DrawString(mvClsObjectBoard.gsaContent[liIndex], lvFont, lvBrushFont, new PointF(liColumn * LABELWIDTH, liRow * LABELHEIGHT));
+              lvGraphics.DrawString(lvObjectBoard.gsaContent[liIndex], lvFont, lvBrushFont, new PointF(liColumn * LABELWIDTH, liRow * LABELHEIGHT));
               break;
             case enmStyleChar.eiSingle:
               // Fills start 2 px right of the column edge, while text is drawn at the edge.
               lvGraphics.FillRectangle(lvBrush, liColumn * LABELWIDTH + 2, liRow * LABELHEIGHT, LABELWIDTH, LABELHEIGHT);
-              var lsSymbol = mvClsObjectBoard.gsaContent[liIndex];
+              var lsSymbol = lvObjectBoard.gsaContent[liIndex];
               // Only "m" is drawn at 11 points; every other single-width char uses 12 points.
               if (lsSymbol == "m")
               {
