@@ -29,11 +29,11 @@ namespace WeltaTra
         private void mvPictureBox_DoubleClick(object sender, EventArgs e)
         {
             //显示大图
-            string lcPath = "";
-            if (GetPathImage(this.msUrlBig, ref lcPath))
+            string lsPath = "";
+            if (GetPathImage(this.msUrlBig, ref lsPath))
             {
                 Image lcImageOld = this.mvPictureBox.Image;
-                this.mvPictureBox.Image = Image.FromFile(lcPath);
+                this.mvPictureBox.Image = Image.FromFile(lsPath);
                 if (lcImageOld != null)
                 {
                     lcImageOld.Dispose();
@@ -81,11 +81,11 @@ namespace WeltaTra
         {
             // Stored before loading, so a double-click always uses the newest big-image URL.
             msUrlBig = isUrlBig;
-            string lcPath = "";
-            if (GetPathImage(isUrlSmall, ref lcPath))
+            string lsPath = "";
+            if (GetPathImage(isUrlSmall, ref lsPath))
             {
                 Image lcImageOld = this.mvPictureBox.Image;
-                this.mvPictureBox.Image = Image.FromFile(lcPath);
+                this.mvPictureBox.Image = Image.FromFile(lsPath);
                 if (lcImageOld != null)
                 {
                     lcImageOld.Dispose();
@@ -134,7 +134,7 @@ namespace WeltaTra
         {
             clsObjectKernel loObjectKernel = clsObjectKernel.GetInstance();
             //成功标志
-            bool blFlag = false;
+            bool lbFlag = false;
             // A known URL still needs its file on disk; if that file is gone it is downloaded
             // again under a new GUID.
             if (loObjectKernel.ggcPairUrlGUID.ExistT(isUrl))
@@ -145,7 +145,7 @@ namespace WeltaTra
                 if (File.Exists(lsPath))
                 {
                     osPath = lsPath;
-                    blFlag = true;
+                    lbFlag = true;
                 }
                 else
                 {
@@ -159,15 +159,15 @@ namespace WeltaTra
                             loWebClient.DownloadFile(isUrl, lsPathBak);
                         }
                         osPath = lsPathBak;
-                        blFlag = true;
+                        lbFlag = true;
                     }
                     catch
                     {
                         // Any download failure returns false, leaves osPath unchanged and records
                         // no mapping.
-                        blFlag = false;
+                        lbFlag = false;
                     }
-                    if (blFlag)
+                    if (lbFlag)
                     {
                         // The URL is recorded only after a successful download, so failed URLs are
                         // retried next time.
@@ -187,19 +187,19 @@ namespace WeltaTra
                         loWebClient.DownloadFile(isUrl, lsPathBak);
                     }
                     osPath = lsPathBak;
-                    blFlag = true;
+                    lbFlag = true;
                 }
                 catch
                 {
-                    blFlag = false;
+                    lbFlag = false;
                 }
-                if (blFlag)
+                if (lbFlag)
                 {
                     loObjectKernel.ggcPairUrlGUID.AddObject(isUrl, luGUIDBak);
                 }
             }
 
-            return blFlag;
+            return lbFlag;
         }
 
         /// <summary>
@@ -218,8 +218,7 @@ namespace WeltaTra
                 Directory.CreateDirectory(lsPath);
             }
             // The file has no extension; Image.FromFile detects the format from its content.
-            string lsPathFile = lsPath + @"\" + igGUID.ToString();
-            return lsPathFile;
+            return lsPath + @"\" + igGUID.ToString();
         }
 
     }
